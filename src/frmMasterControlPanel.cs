@@ -1583,11 +1583,13 @@ namespace MasterControlPanel_v2._0
                 tempData[j++] = (byte)dstSpringDates[i].Day;
                 tempData[j++] = (byte)dstFallDates[i].Day;
             }
+            SendSettingViaSerial(serPort, SET_DST_DATES_2, tempData, true, unitSettings.ClockType);
             j = 0;
             for (int i = 32; i < 48; i++) {
                 tempData[j++] = (byte)dstSpringDates[i].Day;
                 tempData[j++] = (byte)dstFallDates[i].Day;
             }
+            SendSettingViaSerial(serPort, SET_DST_DATES_3, tempData, true, unitSettings.ClockType);
         }
         //------------------------------------------------------
         private void cmbSecondOffset_SelectedIndexChanged_1(object sender, EventArgs e) {
