@@ -113,6 +113,7 @@ namespace MasterControlPanel_v2._0
 			//dgvDates
 			this.dgvDates.AllowUserToAddRows = false;
 			this.dgvDates.AllowUserToDeleteRows = false;
+			this.dgvDates.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
 			this.dgvDates.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.colYear, this.colSpringDay, this.colFallDay });
 			this.dgvDates.Location = new System.Drawing.Point(10, 92);
 			this.dgvDates.Name = "dgvDates";
