@@ -25,7 +25,7 @@ namespace MasterControlPanel_v2._0
 
         // No ".dll": Windows finds kernel32.dll, and Mono loads libkernel32.so from the program's
         // folder.
-        [DllImport("kernel32", SetLastError = true)]
+        [DllImport("kernel32")]
         private static extern bool SetLocalTime(ref SYSTEMTIME time);
 
         public bool SetLocalTime() {

@@ -35,7 +35,7 @@ namespace MasterControlPanel_v2._0
             nudFallHour.Value = fallHour;
             dgvDates.Rows.Clear();
             for (int i = 0; i < 48; i++) {
-                dgvDates.Rows.Add(2000 + startYear + i, springDatesToLoad[i].Day, fallDatesToLoad[i].Day);
+                dgvDates.Rows.Add((int)nudStartYear.Value + i, springDatesToLoad[i].Day, fallDatesToLoad[i].Day);
             }
         }
 

@@ -74,12 +74,16 @@ namespace MasterControlPanel_v2._0.Tests
             frmMasterControlPanel form = Ui.Start();
             try {
                 Ui.Choose(form, "COM1");
-                string unasked = Ui.Stderr(() => Assert.True(TimeShown(form)));
+                // Unasked, the PC clock is not set, though the count of frames passes its mark.
+                string unasked = Ui.Stderr(() => {
+                    Assert.True(TimeShown(form));
+                    Ui.Pump(3500);
+                });
                 Assert.DoesNotContain("SetLocalTime", unasked);
 
-                // The count of frames went on meanwhile, so the next frame sets the PC clock.
+                // Then the next frame sets it, and the count starts again.
                 form.chkUpdatePC.Checked = true;
-                string asked = Ui.Stderr(() => Ui.Pump(2500));
+                string asked = Ui.Stderr(() => Ui.Pump(1500));
                 Match set = Regex.Match(asked, @"SetLocalTime (\S+ \S+)");
                 Assert.True(set.Success, asked);
                 Assert.Single(Regex.Matches(asked, "SetLocalTime"));
