@@ -11,7 +11,7 @@ namespace MasterControlPanel_v2._0.Tests
 {
     public class ClockTests {
         static DateTime ClockTime(frmMasterControlPanel form) {
-            return DateTime.ParseExact(form.lblIncomingTime.Text, "MM-dd-yyyy  HH:mm:ss", CultureInfo.InvariantCulture);
+            return Ui.TimeIn(form.lblIncomingTime);
         }
 
         static bool TimeShown(frmMasterControlPanel form) {

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -60,6 +61,13 @@ namespace MasterControlPanel_v2._0.Tests
 
         internal static bool Connected(frmMasterControlPanel form) {
             return form.lblStatus.Text.StartsWith("Connected to");
+        }
+
+        /// <summary>
+        /// The time a label shows, as the form writes it: MM-DD-YYYY  HH:mm:ss.
+        /// </summary>
+        internal static DateTime TimeIn(Label label) {
+            return DateTime.ParseExact(label.Text, "MM-dd-yyyy  HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
         internal static void Select(ComboBox combo, string text) {
