@@ -9,6 +9,7 @@ using System.Threading;
 namespace System.IO.Ports
 {
     internal class MasterClock {
+        const int TYPE_185 = 1;
         const int TYPE_160 = 3;
         const int TYPE_181 = 4;
         const int TYPE_185E = 5;
@@ -22,6 +23,8 @@ namespace System.IO.Ports
         private static readonly byte[][] models = {
             new byte[] { 56, 53, 85 }, new byte[] { 56, 56, 88 }, new byte[] { 54, 48, 85 }, new byte[] { 56, 49, 85 }
         };
+        // The 185's second-offset codes, in the order the form lists them; it keeps the position.
+        private static readonly byte[] codes185 = { 8, 16, 24, 32, 40, 48, 56, 64, 5, 1, 0, 2, 6, 72, 80, 88, 96, 104, 112, 120, 128 };
 
         private int type;
         private byte[] dump = new byte[41];
@@ -121,7 +124,8 @@ namespace System.IO.Ports
                     break;
                 case 0x0A:
                     // The sub-second nudge on the 160 types changes nothing in the dump.
-                    if (!is160) SetBits(15, 124, 2, p[1]);
+                    if (type == TYPE_185) SetBits(15, 124, 2, (byte)Array.IndexOf(codes185, p[1]));
+                    else if (!is160) SetBits(15, 124, 2, p[1]);
                     break;
                 case 0x0B:
                     if (is160) SetTime(Now().AddHours(p[1] == 2 ? 1 : -1));
@@ -193,8 +197,8 @@ namespace System.IO.Ports
             // Sub-second offset 0 is the combo's 50th entry.
             dump[6] = 50;
             for (int i = 7; i <= 14; i++) dump[i] = 0x3f;
-            // The second-offset code of 0: the combo index on 185E, 188E, 181 and 181U.
-            if (type == TYPE_181 || type == TYPE_181U || type == TYPE_185E || type == TYPE_188E) SetBits(15, 124, 2, 10);
+            // The second offset of 0: the combo index on 185, 185E, 188E, 181 and 181U.
+            if (type == TYPE_185 || type == TYPE_181 || type == TYPE_181U || type == TYPE_185E || type == TYPE_188E) SetBits(15, 124, 2, 10);
             for (int i = 18; i < 38; i++) dump[i] = 0x20;
             // Second Sunday of March and first Sunday of November, at 2:00, from this year on.
             dst[0] = (byte)(DateTime.UtcNow.Year - 2000);

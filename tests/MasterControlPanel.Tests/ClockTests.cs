@@ -174,11 +174,15 @@ namespace MasterControlPanel_v2._0.Tests
         public void SetDefaultsPutsBackTheClocksDefaults() {
             frmMasterControlPanel form = Ui.Start();
             try {
-                Ui.Choose(form, "COM2");
+                Ui.Choose(form, "COM1");
                 Ui.Select(form.cmbTimeZone, "-3");
+                Ui.Select(form.cmbSecondOffset, "-9");
                 form.chkRelayEnable1.CheckState = CheckState.Checked;
                 form.cmdSend.PerformClick();
-                Assert.True(Ui.PumpUntil(() => form.cmbTimeZone.Text == "-3" && form.chkRelayEnable1.Checked, 3000));
+                // The dump read back after the send shows what was sent.
+                Ui.Pump(500);
+                Assert.True(form.cmbTimeZone.Text == "-3" && form.chkRelayEnable1.Checked);
+                Assert.Equal("-9", form.cmbSecondOffset.Text);
 
                 form.cmdSetDefaults.PerformClick();
                 Assert.True(Ui.PumpUntil(() => form.cmbTimeZone.Text == "0", 3000));
