@@ -104,9 +104,6 @@ namespace MasterControlPanel_v2._0
 
         public frmMasterControlPanel() {
             InitializeComponent();
-            // Serial data arrives on a worker thread, and the receive handler and the parsers
-            // write controls directly. This setting stops WinForms from throwing on those writes.
-            CheckForIllegalCrossThreadCalls = false;
             // Ports are listed before the saved port is looked up, so the loop below can find it
             // by name.
             PopulatePorts();
@@ -272,6 +269,12 @@ namespace MasterControlPanel_v2._0
             int i;
 
             try {
+                // Serial data arrives on a worker thread. The handler runs again on the UI thread,
+                // where the parsers write controls.
+                if (InvokeRequired) {
+                    BeginInvoke(new SerialDataReceivedEventHandler(SerialDataReceived), sender, e);
+                    return;
+                }
                 // The handler always reads the form's serPort field, not the sender. Every open
                 // goes through that same port object.
                 NumBytes = serPort.BytesToRead;
@@ -305,10 +308,10 @@ namespace MasterControlPanel_v2._0
                                     // 9 and 10, and the third frame sets the clock. After that the
                                     // count restarts at 0 and takes ten more frames to reach 10
                                     // again.
-                                    if (mUpdateCount >= MAX_UPDATE_COUNT && chkUpdatePC.Checked) {
+                                    if (Status && mUpdateCount >= MAX_UPDATE_COUNT && chkUpdatePC.Checked) {
                                         mClockTime.SetLocalTime();
                                         mUpdateCount = 0;
-                                    } else {
+                                    } else if (Status) {
                                         mUpdateCount++;
                                     }
                                 }
@@ -332,8 +335,6 @@ namespace MasterControlPanel_v2._0
                                 Properties.Settings.Default.ClockType = unitSettings.ClockType;
                                 Properties.Settings.Default.Save();
 
-                                // This runs on the serial thread and touches controls directly.
-                                // That depends on CheckForIllegalCrossThreadCalls being off.
                                 pnlSelectComport.Visible = false;
                                 PopulateSecondOffsetCombo(unitSettings.ClockType);
                                 ParseMasterClockSettings(unitSettings.ClockType, Indat);
@@ -536,8 +537,7 @@ namespace MasterControlPanel_v2._0
             if (unitSettings.ClockType == CLOCK_TYPE_181 || unitSettings.ClockType == CLOCK_TYPE_181U) {
                 //add modem tab if needed
                 if (!tabControl.Contains(tabModem)) {
-                    // This can be called from the serial thread, where the tab page has to be
-                    // added on the UI thread.
+                    // The tab page has to be added on the UI thread.
                     if (tabControl.InvokeRequired) { //tabControl is on a different thread so invoke for thread safety
                         tabControl.BeginInvoke(new ESEdelegate(AddModemTab));
                     } else { 
@@ -734,9 +734,12 @@ namespace MasterControlPanel_v2._0
                 Array.Copy(settings, 18, dat, 0, 20);
                 txtPhoneNumber.Text = System.Text.Encoding.Default.GetString(dat);
                 if (unitSettings.ClockType == CLOCK_TYPE_181 || unitSettings.ClockType == CLOCK_TYPE_181U) {
-                    dtpModemCall.Value = new DateTime(2015, 1, 1, settings[39] & 31, settings[38] & 63, 0);
                     unitSettings.ModemCallTime[0] = (byte)(settings[39] & 31);
                     unitSettings.ModemCallTime[1] = (byte)(settings[38] & 63);
+                    // As with the resync time, an hour past 23 or a minute past 59 reads as 0.
+                    if (unitSettings.ModemCallTime[0] > 23) unitSettings.ModemCallTime[0] = 0;
+                    if (unitSettings.ModemCallTime[1] > 59) unitSettings.ModemCallTime[1] = 0;
+                    dtpModemCall.Value = new DateTime(2015, 1, 1, unitSettings.ModemCallTime[0], unitSettings.ModemCallTime[1], 0);
                     // Frequency codes beyond the combo's five entries (0-4) fall back to 0.
                     if ((settings[40] & 7) < cmbUpdatesPerDay.Items.Count) {
                         cmbUpdatesPerDay.SelectedIndex = settings[40] & 7;
@@ -1091,7 +1094,7 @@ namespace MasterControlPanel_v2._0
 
         private void SaveClockSettings() {
             // The button stays disabled while the frames go out. If a write throws, the caller's
-            // catch leaves it disabled.
+            // catch enables it again.
             cmdSend.Enabled = false;
             byte command = SET_TIMEZONE;
             // Each setting is a separate frame written at once. Some steps reuse the same array,
@@ -1472,6 +1475,8 @@ namespace MasterControlPanel_v2._0
             try {
                 SaveClockSettings();
             } catch (System.Exception) {
+                cmdSend.Enabled = true;
+                UpdateStatus("Error sending settings on Comport " + serPort.PortName);
             }
         }
 
@@ -1555,6 +1560,7 @@ namespace MasterControlPanel_v2._0
                     dstFallDates[i] = dstForm.fallDatesToLoad[i];
                 }
             }
+            dstForm.Dispose();
         }
         /// <summary>
         /// The control frame sends fall month, spring month, fall hour, spring hour and base year,
@@ -1606,6 +1612,7 @@ namespace MasterControlPanel_v2._0
             try {
                 Sync181Now();
             } catch (System.Exception) {
+                UpdateStatus("Error sending Call Now on Comport " + serPort.PortName);
             }
         }
 

@@ -9,7 +9,6 @@ namespace System.IO.Ports
 {
     public class SerialPort {
         private Queue<byte> inBuffer = new Queue<byte>();
-        private SynchronizationContext context;
         private MasterClock clock;
 
         public string PortName { get; set; }
@@ -33,8 +32,6 @@ namespace System.IO.Ports
             if (Array.IndexOf(GetPortNames(), PortName) < 0) {
                 throw new IOException("The port '" + PortName + "' does not exist.");
             }
-            // What the clock sends is handed to DataReceived on the thread that opened the port.
-            context = SynchronizationContext.Current;
             clock = MasterClock.On(PortName);
             if (clock != null) clock.Attach(this);
             IsOpen = true;
@@ -66,13 +63,13 @@ namespace System.IO.Ports
             if (clock != null) clock.Take(frame);
         }
 
-        // The clock hands over the bytes it sends, from any thread.
+        // The clock hands over the bytes it sends, from any thread. DataReceived is raised on a
+        // pool thread, as a real port raises it on a thread of its own.
         internal void Receive(byte[] bytes) {
             lock (inBuffer) {
                 foreach (byte b in bytes) inBuffer.Enqueue(b);
             }
-            if (context != null) context.Post(delegate { RaiseDataReceived(); }, null);
-            else RaiseDataReceived();
+            ThreadPool.QueueUserWorkItem(delegate { RaiseDataReceived(); });
         }
 
         private void RaiseDataReceived() {

@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO.Ports;
 using System.Linq;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using MasterControlPanel_v2._0.Properties;
@@ -142,6 +143,12 @@ namespace MasterControlPanel_v2._0.Tests
                 // The clock shows its UTC time in its zone.
                 Assert.True(TimeShown(form));
                 Assert.InRange((ClockTime(form) - DateTime.UtcNow.AddMinutes(330)).TotalSeconds, -5, 5);
+
+                // A call time of 25:45 that the clock holds reads as 00:45, and the dump is applied.
+                MasterClock.On("COM4").Take(new byte[] { 25, 45, 28 }.Concat(Encoding.ASCII.GetBytes("$ES-181U")).ToArray());
+                form = Ui.Restart(form);
+                Assert.True(Ui.PumpUntil(() => Ui.Connected(form)), form.lblStatus.Text);
+                Assert.Equal(new TimeSpan(0, 45, 0), form.dtpModemCall.Value.TimeOfDay);
 
                 // The input polarity goes to the 160 types only.
                 Ui.Choose(form, "COM3");

@@ -34,9 +34,10 @@ namespace MasterControlPanel_v2._0.Tests
         /// </summary>
         internal static frmMasterControlPanel Restart(frmMasterControlPanel running) {
             if (running != null) Stop(running);
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Settings.Default.Reload();
             frmMasterControlPanel form = new frmMasterControlPanel();
+            // WinForms' own check, as under a debugger: a control touched off the UI thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
             form.Show();
             Pump(100);
             return form;
