@@ -328,7 +328,7 @@ namespace MasterControlPanel_v2._0
                                 // exact model, so the type guessed during the search is replaced
                                 // here.
                                 if (unitSettings.ClockType == CLOCK_TYPE_185E || unitSettings.ClockType == CLOCK_TYPE_160E || unitSettings.ClockType == CLOCK_TYPE_181U || unitSettings.ClockType == CLOCK_TYPE_188E) {
-                                    unitSettings.ClockType = GetProductTypeFormDump(Indat[1]);
+                                    unitSettings.ClockType = GetProductTypeFromDump(Indat[1]);
                                 }
                                 // Let's cache the port and clock type that that we found for use at start up
                                 Properties.Settings.Default.LastComport = serPort.PortName;
@@ -419,18 +419,18 @@ namespace MasterControlPanel_v2._0
             }
         }
 
-        private byte GetProductTypeFormDump(byte dat) {
+        private byte GetProductTypeFromDump(byte dat) {
             // Only the low three bits of the product byte count: 0 gives 185E (5), 1 gives 160E
             // (7), 2 gives 181U (8), and every other value gives 188E (6).
             switch (dat & 7) {
                 case 0:
-                    return 5;
+                    return CLOCK_TYPE_185E;
                 case 1:
-                    return 7;
+                    return CLOCK_TYPE_160E;
                 case 2:
-                    return 8;
+                    return CLOCK_TYPE_181U;
                 default:
-                    return 6;
+                    return CLOCK_TYPE_188E;
             }
         }
 
