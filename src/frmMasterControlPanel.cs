@@ -665,62 +665,62 @@ namespace MasterControlPanel_v2._0
                 optRisingEdge.Checked = true;
 
             //RELAYS
-            unitSettings.RelayData[0, 1] = (byte)(settings[7] & 63);
-            unitSettings.RelayData[0, 0] = (byte)(settings[8] & 63);
-            if (unitSettings.RelayData[0, 1] > 59 || unitSettings.RelayData[0, 0] > 59) {
-                unitSettings.RelayData[0, 2] = 0;
-                unitSettings.RelayData[0, 1] = 0;
-                unitSettings.RelayData[0, 0] = 0;
-            } else unitSettings.RelayData[0, 2] = 1;
-            if (unitSettings.RelayData[0, 2] == 1) chkRelayEnable1.Checked = true;
+            unitSettings.RelayData[0, SECONDS_BYTE] = (byte)(settings[7] & 63);
+            unitSettings.RelayData[0, MINUTES_BYTE] = (byte)(settings[8] & 63);
+            if (unitSettings.RelayData[0, SECONDS_BYTE] > 59 || unitSettings.RelayData[0, MINUTES_BYTE] > 59) {
+                unitSettings.RelayData[0, ENABLED_BYTE] = 0;
+                unitSettings.RelayData[0, SECONDS_BYTE] = 0;
+                unitSettings.RelayData[0, MINUTES_BYTE] = 0;
+            } else unitSettings.RelayData[0, ENABLED_BYTE] = 1;
+            if (unitSettings.RelayData[0, ENABLED_BYTE] == 1) chkRelayEnable1.Checked = true;
             else chkRelayEnable1.Checked = false;
 
-            unitSettings.RelayData[1, 1] = (byte)(settings[9] & 63);
-            unitSettings.RelayData[1, 0] = (byte)(settings[10] & 63);
-            if (unitSettings.RelayData[1, 1] > 59 || unitSettings.RelayData[1, 0] > 59) {
-                unitSettings.RelayData[1, 2] = 0;
-                unitSettings.RelayData[1, 1] = 0;
-                unitSettings.RelayData[1, 0] = 0;
-            } else unitSettings.RelayData[1, 2] = 1;
-            if (unitSettings.RelayData[1, 2] == 1) chkRelayEnable2.Checked = true;
+            unitSettings.RelayData[1, SECONDS_BYTE] = (byte)(settings[9] & 63);
+            unitSettings.RelayData[1, MINUTES_BYTE] = (byte)(settings[10] & 63);
+            if (unitSettings.RelayData[1, SECONDS_BYTE] > 59 || unitSettings.RelayData[1, MINUTES_BYTE] > 59) {
+                unitSettings.RelayData[1, ENABLED_BYTE] = 0;
+                unitSettings.RelayData[1, SECONDS_BYTE] = 0;
+                unitSettings.RelayData[1, MINUTES_BYTE] = 0;
+            } else unitSettings.RelayData[1, ENABLED_BYTE] = 1;
+            if (unitSettings.RelayData[1, ENABLED_BYTE] == 1) chkRelayEnable2.Checked = true;
             else chkRelayEnable2.Checked = false;
 
-            unitSettings.RelayData[2, 1] = (byte)(settings[11] & 63);
-            unitSettings.RelayData[2, 0] = (byte)(settings[12] & 63);
-            if (unitSettings.RelayData[2, 1] > 59 || unitSettings.RelayData[2, 0] > 59) {
-                unitSettings.RelayData[2, 2] = 0;
-                unitSettings.RelayData[2, 1] = 0;
-                unitSettings.RelayData[2, 0] = 0;
-            } else unitSettings.RelayData[2, 2] = 1;
-            if (unitSettings.RelayData[2, 2] == 1) chkRelayEnable3.Checked = true;
+            unitSettings.RelayData[2, SECONDS_BYTE] = (byte)(settings[11] & 63);
+            unitSettings.RelayData[2, MINUTES_BYTE] = (byte)(settings[12] & 63);
+            if (unitSettings.RelayData[2, SECONDS_BYTE] > 59 || unitSettings.RelayData[2, MINUTES_BYTE] > 59) {
+                unitSettings.RelayData[2, ENABLED_BYTE] = 0;
+                unitSettings.RelayData[2, SECONDS_BYTE] = 0;
+                unitSettings.RelayData[2, MINUTES_BYTE] = 0;
+            } else unitSettings.RelayData[2, ENABLED_BYTE] = 1;
+            if (unitSettings.RelayData[2, ENABLED_BYTE] == 1) chkRelayEnable3.Checked = true;
             else chkRelayEnable3.Checked = false;
 
-            unitSettings.RelayData[3, 1] = (byte)(settings[13] & 63);
-            unitSettings.RelayData[3, 0] = (byte)(settings[14] & 63);
-            if (unitSettings.RelayData[3, 1] > 59 || unitSettings.RelayData[3, 0] > 59) {
-                unitSettings.RelayData[3, 2] = 0;
-                unitSettings.RelayData[3, 1] = 0;
-                unitSettings.RelayData[3, 0] = 0;
-            } else unitSettings.RelayData[3, 2] = 1;
-            if (unitSettings.RelayData[3, 2] == 1) chkRelayEnable4.Checked = true;
+            unitSettings.RelayData[3, SECONDS_BYTE] = (byte)(settings[13] & 63);
+            unitSettings.RelayData[3, MINUTES_BYTE] = (byte)(settings[14] & 63);
+            if (unitSettings.RelayData[3, SECONDS_BYTE] > 59 || unitSettings.RelayData[3, MINUTES_BYTE] > 59) {
+                unitSettings.RelayData[3, ENABLED_BYTE] = 0;
+                unitSettings.RelayData[3, SECONDS_BYTE] = 0;
+                unitSettings.RelayData[3, MINUTES_BYTE] = 0;
+            } else unitSettings.RelayData[3, ENABLED_BYTE] = 1;
+            if (unitSettings.RelayData[3, ENABLED_BYTE] == 1) chkRelayEnable4.Checked = true;
             else chkRelayEnable4.Checked = false;
 
 
             DateTime dt3;
-            if (unitSettings.RelayData[0, 2] == 0) dt3 = new DateTime(2015, 1, 1, 0, 0, 0);
+            if (unitSettings.RelayData[0, ENABLED_BYTE] == 0) dt3 = new DateTime(2015, 1, 1, 0, 0, 0);
             else dt3 = new DateTime(2015, 1, 1, 0, unitSettings.RelayData[0, MINUTES_BYTE], unitSettings.RelayData[0, SECONDS_BYTE]);
             dtpRelay1.Value = dt3;
 
-            if (unitSettings.RelayData[1, 2] == 0) dt3 = new DateTime(2015, 1, 1, 0, 0, 0);
+            if (unitSettings.RelayData[1, ENABLED_BYTE] == 0) dt3 = new DateTime(2015, 1, 1, 0, 0, 0);
             else dt3 = new DateTime(2015, 1, 1, 0, unitSettings.RelayData[1, MINUTES_BYTE], unitSettings.RelayData[1, SECONDS_BYTE]);
             dtpRelay2.Value = dt3;
 
-            if (unitSettings.RelayData[2, 2] == 0) dt3 = new DateTime(2015, 1, 1, 0, 0, 0);
-            else dt3 = new DateTime(2015, 1, 1, 0, unitSettings.RelayData[2, 0], unitSettings.RelayData[2, 1]);
+            if (unitSettings.RelayData[2, ENABLED_BYTE] == 0) dt3 = new DateTime(2015, 1, 1, 0, 0, 0);
+            else dt3 = new DateTime(2015, 1, 1, 0, unitSettings.RelayData[2, MINUTES_BYTE], unitSettings.RelayData[2, SECONDS_BYTE]);
             dtpRelay3.Value = dt3;
 
-            if (unitSettings.RelayData[3, 2] == 0) dt3 = new DateTime(2015, 1, 1, 0, 0, 0);
-            else dt3 = new DateTime(2015, 1, 1, 0, unitSettings.RelayData[3, 0], unitSettings.RelayData[3, 1]);
+            if (unitSettings.RelayData[3, ENABLED_BYTE] == 0) dt3 = new DateTime(2015, 1, 1, 0, 0, 0);
+            else dt3 = new DateTime(2015, 1, 1, 0, unitSettings.RelayData[3, MINUTES_BYTE], unitSettings.RelayData[3, SECONDS_BYTE]);
             dtpRelay4.Value = dt3;
 
             //FOR 181 OR 181U
@@ -1168,49 +1168,49 @@ namespace MasterControlPanel_v2._0
             // Send Relay 1 setting
             data = new byte[2];
             command = SET_RELAY1;
-            if (unitSettings.RelayData[0, 2] == 0) {
+            if (unitSettings.RelayData[0, ENABLED_BYTE] == 0) {
                 // A disabled relay is sent as the 0x3F pair, which reads back as disabled because
                 // it is above 59.
                 data[0] = RELAY_DISABLED;
                 data[1] = RELAY_DISABLED;
             } else {
-                // Column 0 goes first, then column 1. This is the reverse of the byte order read
-                // from the dump, where the odd byte filled column 1.
-                data[0] = unitSettings.RelayData[0, 0];
-                data[1] = unitSettings.RelayData[0, 1];
+                // MINUTES_BYTE goes first, then SECONDS_BYTE. This is the reverse of the byte order
+                // read from the dump, where the odd byte filled SECONDS_BYTE.
+                data[0] = unitSettings.RelayData[0, MINUTES_BYTE];
+                data[1] = unitSettings.RelayData[0, SECONDS_BYTE];
             }
             SendSettingViaSerial(serPort, command, data, true, unitSettings.ClockType);
 
             // Send Relay 2 setting
             command = SET_RELAY2;
-            if (unitSettings.RelayData[1, 2] == 0) {
+            if (unitSettings.RelayData[1, ENABLED_BYTE] == 0) {
                 data[0] = RELAY_DISABLED;
                 data[1] = RELAY_DISABLED;
             } else {
-                data[0] = unitSettings.RelayData[1, 0];
-                data[1] = unitSettings.RelayData[1, 1];
+                data[0] = unitSettings.RelayData[1, MINUTES_BYTE];
+                data[1] = unitSettings.RelayData[1, SECONDS_BYTE];
             }
             SendSettingViaSerial(serPort, command, data, true, unitSettings.ClockType);
 
             // Send Relay 3 setting
             command = SET_RELAY3;
-            if (unitSettings.RelayData[2, 2] == 0) {
+            if (unitSettings.RelayData[2, ENABLED_BYTE] == 0) {
                 data[0] = RELAY_DISABLED;
                 data[1] = RELAY_DISABLED;
             } else {
-                data[0] = unitSettings.RelayData[2, 0];
-                data[1] = unitSettings.RelayData[2, 1];
+                data[0] = unitSettings.RelayData[2, MINUTES_BYTE];
+                data[1] = unitSettings.RelayData[2, SECONDS_BYTE];
             }
             SendSettingViaSerial(serPort, command, data, true, unitSettings.ClockType);
 
             // Send Relay 4 setting
             command = SET_RELAY4;
-            if (unitSettings.RelayData[3, 2] == 0) {
+            if (unitSettings.RelayData[3, ENABLED_BYTE] == 0) {
                 data[0] = RELAY_DISABLED;
                 data[1] = RELAY_DISABLED;
             } else {
-                data[0] = unitSettings.RelayData[3, 0];
-                data[1] = unitSettings.RelayData[3, 1];
+                data[0] = unitSettings.RelayData[3, MINUTES_BYTE];
+                data[1] = unitSettings.RelayData[3, SECONDS_BYTE];
             }
             SendSettingViaSerial(serPort, command, data, true, unitSettings.ClockType);
 
@@ -1241,10 +1241,8 @@ namespace MasterControlPanel_v2._0
                 //Send modem call time
                 data = new byte[2];
                 command = SET_CALL_TIME;
-                // MINUTES_BYTE and SECONDS_BYTE are used here only as indexes 0 and 1.
-                // ModemCallTime holds hour at 0 and minute at 1.
-                data[MINUTES_BYTE] = unitSettings.ModemCallTime[MINUTES_BYTE];
-                data[SECONDS_BYTE] = unitSettings.ModemCallTime[SECONDS_BYTE];
+                data[0] = unitSettings.ModemCallTime[0];
+                data[1] = unitSettings.ModemCallTime[1];
                 SendSettingViaSerial(serPort, command, data, true, unitSettings.ClockType);
 
                 //Send modem call frequency
