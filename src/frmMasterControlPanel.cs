@@ -376,10 +376,6 @@ namespace MasterControlPanel_v2._0
         #endregion
         //-------------------------------------------------------------
         private void ParseDSTsettings(byte[] dstData) {
-            string Temp = "";
-            for (int i = 0; i < 53; i++) {
-                Temp += dstData[i].ToString() + @",";
-            }
             // DST frame layout: byte 0 is the year minus 2000, bytes 1 and 2 are the spring and
             // fall hours, bytes 3 and 4 are the spring and fall months. These are followed by 48
             // pairs of (spring day, fall day): 5 + 96 = 101 bytes.
@@ -393,8 +389,8 @@ namespace MasterControlPanel_v2._0
                 // Every entry uses the same base year. A day that does not exist in the month
                 // throws, and the receive handler's catch swallows the exception, leaving the rest
                 // of the arrays unchanged.
-                dstSpringDates[i] = new DateTime(2000 + dstBaseYear, dstSpringMonth, Convert.ToInt32(dstData[j++]), dstSpringHour, 0, 0);
-                dstFallDates[i] = new DateTime(2000 + dstBaseYear, dstFallMonth, Convert.ToInt32(dstData[j++]), dstFallHour, 0, 0);
+                dstSpringDates[i] = new DateTime(2000 + dstBaseYear, dstSpringMonth, dstData[j++], dstSpringHour, 0, 0);
+                dstFallDates[i] = new DateTime(2000 + dstBaseYear, dstFallMonth, dstData[j++], dstFallHour, 0, 0);
             }
         }
         //-------------------------------------------------------------
@@ -640,12 +636,11 @@ namespace MasterControlPanel_v2._0
             unitSettings.SMPTEsyncTime[0] = (byte)(settings[5] & 63);
             unitSettings.SMPTEsyncTime[1] = (byte)(settings[4] & 63);
             unitSettings.SMPTEsyncTime[2] = (byte)(settings[3] & 63);
-            if ((byte)(settings[5] & 63) > 23) unitSettings.SMPTEsyncTime[0] = 0;
-            if ((byte)(settings[4] & 63) > 59) unitSettings.SMPTEsyncTime[1] = 0;
-            if ((byte)(settings[3] & 63) > 59) unitSettings.SMPTEsyncTime[2] = 0;
+            if ((settings[5] & 63) > 23) unitSettings.SMPTEsyncTime[0] = 0;
+            if ((settings[4] & 63) > 59) unitSettings.SMPTEsyncTime[1] = 0;
+            if ((settings[3] & 63) > 59) unitSettings.SMPTEsyncTime[2] = 0;
             // The date part is fixed. Only the time of day is read back from the picker.
-            DateTime dt2 = new DateTime(2015, 1, 1, unitSettings.SMPTEsyncTime[0], unitSettings.SMPTEsyncTime[1], unitSettings.SMPTEsyncTime[2]);
-            dtpResyncTime.Value = dt2;
+            dtpResyncTime.Value = new DateTime(2015, 1, 1, unitSettings.SMPTEsyncTime[0], unitSettings.SMPTEsyncTime[1], unitSettings.SMPTEsyncTime[2]);
             //SMPTE Drift Window
             unitSettings.SMPTEwindowIndex = (byte)((settings[2] & 112) / 16);
             cmbDriftWindow.SelectedIndex = unitSettings.SMPTEwindowIndex;
@@ -726,8 +721,7 @@ namespace MasterControlPanel_v2._0
             //FOR 181 OR 181U
             if (ClockType == CLOCK_TYPE_181 || ClockType == CLOCK_TYPE_181U) {
                 txtPhoneNumber.Text = "";
-                byte[] dat;
-                dat = new byte[20];
+                byte[] dat = new byte[20];
                 // The dump must be at least 41 bytes for these types. The phone number is 20 raw
                 // bytes from offset 18, the call hour is bits 0-4 of byte 39, the minute is bits
                 // 0-5 of byte 38, and the calls per day are bits 0-2 of byte 40.
@@ -963,8 +957,7 @@ namespace MasterControlPanel_v2._0
                 case CLOCK_TYPE_181U:
                     // Populate with -10 to 10
                     for (int i = -10; i <= 10; i++) {
-                        int offset = 0;
-                        offset = (i + 10);
+                        int offset = i + 10;
                         ESElistItem lItem = new ESElistItem(i.ToString(), offset);
                         cmbSecondOffset.Items.Add(lItem);
                     }
@@ -1018,8 +1011,7 @@ namespace MasterControlPanel_v2._0
         }
         //-------------------------------------------------------------
         private void DisplayComputerClockTime() {
-            DateTime now = default(DateTime);
-            now = DateTime.Now;
+            DateTime now = DateTime.Now;
             // The label is shown as MM-DD-YYYY  HH:mm:ss on the 24-hour clock, independent of
             // culture settings.
             lblComputerTime.Text = now.Month.ToString("D2");
@@ -1226,14 +1218,13 @@ namespace MasterControlPanel_v2._0
             }
             //181 and 181u specific settings
             if ((unitSettings.ClockType == CLOCK_TYPE_181) || (unitSettings.ClockType == CLOCK_TYPE_181U)) {
-                string temp = "";
                 // Only digits are sent, left-aligned in a 20-byte field padded with spaces.
                 // txtPhoneNumber.MaxLength (20) keeps the digits within the field.
-                temp = GetDigits(txtPhoneNumber.Text);
+                string temp = GetDigits(txtPhoneNumber.Text);
                 byte[] SendBytes = new byte[20];
                 for (int i = 0; i < SendBytes.Length; i++)
                     SendBytes[i] = 0x20;
-                byte[] encodedBytes = Encoding.ASCII.GetBytes(temp.ToString());
+                byte[] encodedBytes = Encoding.ASCII.GetBytes(temp);
                 Array.Copy(encodedBytes, 0, SendBytes, 0, encodedBytes.Length);
                 command = SET_PHONE_NUMBER;
                 SendSettingViaSerial(serPort, command, SendBytes, true, unitSettings.ClockType);
@@ -1565,7 +1556,6 @@ namespace MasterControlPanel_v2._0
         /// which is a different order from the received DST frame.
         /// </summary>
         public void SendDSTsetting() {
-            string Temp = "Send ";
             byte[] tempData = new byte[32];
             byte[] data = new byte[5];
             data[0] = dstFallMonth;
@@ -1579,7 +1569,6 @@ namespace MasterControlPanel_v2._0
             for (int i = 0; i < 16; i++) {
                 tempData[j++] = (byte)dstSpringDates[i].Day;
                 tempData[j++] = (byte)dstFallDates[i].Day;
-                Temp += ((byte)dstFallDates[i].Day).ToString() + @",";
             }
             SendSettingViaSerial(serPort, SET_DST_DATES_1, tempData, true, unitSettings.ClockType);
             j = 0;
